@@ -7,7 +7,7 @@ check()
 {
 	out=$(bin/Debug/net10.0/EGetCatchallUser "${@:3}")
 	rc=$?
-	if [[ $out == "$1" && $rc == "$2" ]]; then ((p++)); else ((f++)); echo "FAIL: ${*:3} gave $out ($rc)"; fi
+	if [[ $out == "$1" && $rc == $2 ]]; then ((p++)); else ((f++)); echo "FAIL: ${*:3} gave $out ($rc)"; fi
 }
 check postmaster 0 example.com
 check "Unknown domain: example.org" 2 example.org

@@ -4,9 +4,6 @@ using System.IO;
 
 namespace IMAILPlugin
 {
-	/// <summary>
-	/// Mail server plugin API
-	/// </summary>
 	public class IMAILPlugin
 	{
 		/// <summary>
